@@ -27,6 +27,10 @@ public class DragImage : MonoBehaviour {
 	public float topBound = -40;
 	public float bottomBound = 300;
 
+	void Update() {
+		Move ();
+	}
+
 	public void Move() {
 		// A fresh press zeroes the deltas so the previous glide stops at once.
 		if ( Input.GetMouseButtonDown(0) == true ) {
