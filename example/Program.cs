@@ -56,6 +56,7 @@ public static class Scenes {
 		selection.gameObject.AddComponent<NavigationLevel> ();
 		selection.gameObject.AddComponent<DragImage> ().map = new GameObject ().AddComponent<Image> ();
 		selection.levelUnlocked = new Sprite ();
+		selection.levelLocked = new Sprite ();
 		selection.levels = new Button[3];
 		for (int i = 0; i < 3; i++) {
 			selection.levels[i] = new GameObject ().AddComponent<Button> ();
