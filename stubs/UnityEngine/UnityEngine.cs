@@ -30,6 +30,7 @@ namespace UnityEngine {
 			return component;
 		}
 
+		public T GetComponent<T>() => GetComponents<T> ().FirstOrDefault ();
 		public T[] GetComponents<T>() => live.Where (c => c.gameObject == this).OfType<T> ().ToArray ();
 
 		public void SendMessage(string name) {
@@ -42,7 +43,7 @@ namespace UnityEngine {
 	public class Component : Object {
 		public GameObject gameObject;
 		public Transform transform => gameObject.transform;
-		public T GetComponent<T>() => GetComponents<T> ().FirstOrDefault ();
+		public T GetComponent<T>() => gameObject.GetComponent<T> ();
 		public T[] GetComponents<T>() => gameObject.GetComponents<T> ();
 	}
 
