@@ -77,9 +77,9 @@ public class DragImage : MonoBehaviour {
 	/// </summary>
 	public void ChangePositionX(float dif) {
 		dif *= speed;
-		if (map.rectTransform.anchoredPosition.x >= leftBound && dif < 0) {
+		if (map.rectTransform.anchoredPosition.x - dif >= leftBound && dif < 0) {
 			map.rectTransform.anchoredPosition = new Vector2 (leftBound, map.rectTransform.anchoredPosition.y);
-		} else if (map.rectTransform.anchoredPosition.x <= rightBound && dif > 0) {
+		} else if (map.rectTransform.anchoredPosition.x - dif <= rightBound && dif > 0) {
 			map.rectTransform.anchoredPosition = new Vector2 (rightBound, map.rectTransform.anchoredPosition.y);
 		} else {
 			// With defaults leftBound 0 and rightBound -800, x stays within -800 to 0.
@@ -92,9 +92,9 @@ public class DragImage : MonoBehaviour {
 	/// </summary>
 	public void ChangePositionY(float dif) {
 		dif *= speed;
-		if ( map.rectTransform.anchoredPosition.y <= topBound && dif > 0 ) {
+		if ( map.rectTransform.anchoredPosition.y - dif <= topBound && dif > 0 ) {
 			map.rectTransform.anchoredPosition = new Vector2 ( map.rectTransform.anchoredPosition.x, topBound );
-		} else if ( map.rectTransform.anchoredPosition.y >= bottomBound && dif < 0 ) {
+		} else if ( map.rectTransform.anchoredPosition.y - dif >= bottomBound && dif < 0 ) {
 			map.rectTransform.anchoredPosition = new Vector2 ( map.rectTransform.anchoredPosition.x, bottomBound );
 		} else {
 			map.rectTransform.anchoredPosition = new Vector2 ( map.rectTransform.anchoredPosition.x, map.rectTransform.anchoredPosition.y + -dif);

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// The player's progress, kept in PlayerPrefs; 1 is completed or unlocked. A level below 0 counts as
-/// completed, so the first level is always open, and the first vehicle is always unlocked.
+/// completed, so the first level is always open; the first vehicle is always unlocked.
 /// </summary>
 public static class SaveSystem {
 
