@@ -83,7 +83,7 @@ public class DragImage : MonoBehaviour {
 			map.rectTransform.anchoredPosition = new Vector2 (rightBound, map.rectTransform.anchoredPosition.y);
 		} else {
 			// With defaults leftBound 0 and rightBound -800, x stays within -800 to 0.
-			map.rectTransform.anchoredPosition = new Vector2 ( map.rectTransform.anchoredPosition.x + -dif, map.rectTransform.anchoredPosition.y);
+			map.rectTransform.anchoredPosition = new Vector2 ( map.rectTransform.anchoredPosition.x - dif, map.rectTransform.anchoredPosition.y);
 		}
 	}
 
@@ -97,7 +97,7 @@ public class DragImage : MonoBehaviour {
 		} else if ( map.rectTransform.anchoredPosition.y - dif >= bottomBound && dif < 0 ) {
 			map.rectTransform.anchoredPosition = new Vector2 ( map.rectTransform.anchoredPosition.x, bottomBound );
 		} else {
-			map.rectTransform.anchoredPosition = new Vector2 ( map.rectTransform.anchoredPosition.x, map.rectTransform.anchoredPosition.y + -dif);
+			map.rectTransform.anchoredPosition = new Vector2 ( map.rectTransform.anchoredPosition.x, map.rectTransform.anchoredPosition.y - dif);
 		}
 	}
 
